@@ -62,10 +62,10 @@ namespace Repartition_Aproximation
              */
             pane.XAxis.Type = AxisType.Log;
 
-            /// Update the control
-            zgc.Refresh( );                       
             // Update control dimensions
             pane.AxisChange( );                   
+            /// Update the control
+            zgc.Refresh( );                       
             // The caller gets the curve back and can add points to it later.
             return grCurve;
 }

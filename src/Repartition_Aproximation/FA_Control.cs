@@ -116,7 +116,7 @@ namespace Repartition_Aproximation
         private void vynulujButton_Click(object sender, System.EventArgs e)
         {
             graphicsControl1.zmazBody();
-            
+            this.Refresh();
         }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
