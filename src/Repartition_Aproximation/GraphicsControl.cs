@@ -135,6 +135,7 @@ namespace Repartition_Aproximation
                         mBrush = new System.Drawing.SolidBrush(farba);
                         //vykreslim "pixel" 
                         g.FillRectangle(mBrush, stlpec * pointSize, riadok * pointSize, pointSize, pointSize);
+                        mBrush.Dispose();
                     }
                 }
             }
@@ -153,6 +154,7 @@ namespace Repartition_Aproximation
                 mBrush = new System.Drawing.SolidBrush(farba);
                 //size 7x7
                 g.FillEllipse(mBrush, (int)(point[0] * Width), (int)(point[1] * Height), 7, 7);
+                mBrush.Dispose();
             }
         }
 
