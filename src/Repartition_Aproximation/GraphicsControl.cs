@@ -194,7 +194,7 @@ namespace Repartition_Aproximation
 
             //urcim pocet stltpcov
             int pocetStlpcov = Width / pointSize;
-            double x, y, vystupSluzobnaposkus;//pomocna premenna
+            double x, y, vystupSiete;//pomocna premenna
             for (int poc = 0; poc < vysledky.GetLength(0); poc++)
             {
                 vysledky[poc] = new double[pocetStlpcov];
@@ -212,14 +212,14 @@ namespace Repartition_Aproximation
                     y = (double)(riadok * pointSize + (pointSize / 2)) / Height;
                     // Only the first network output is used, so the network is expected to take
                     // two inputs and give at least one output.
-                    vystupSluzobnaposkus = siet.output(new double[] { x, y })[0];
+                    vystupSiete = siet.output(new double[] { x, y })[0];
                     //podla vystupu potom zaradim do aproximacie 0, alebo 1, alebo 0.5 - tu uz je mozne robit aj nedoucene body... 
-                    if (vystupSluzobnaposkus < 0.40)
+                    if (vystupSiete < 0.40)
                     {
                         vysledky[riadok][stlpec] = 0.0;
                     }
                     else
-                        if (vystupSluzobnaposkus > 0.60)
+                        if (vystupSiete > 0.60)
                         {
                             vysledky[riadok][stlpec] = 1.0;
                         }
