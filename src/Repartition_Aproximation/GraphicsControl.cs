@@ -68,11 +68,7 @@ namespace Repartition_Aproximation
         /// </summary>
         protected override void OnMouseClick(System.Windows.Forms.MouseEventArgs e)
         {
-            int x;
-            int y;
             int color = 0;
-            x = e.X;
-            y = e.Y;
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 color = 0;
@@ -88,7 +84,7 @@ namespace Repartition_Aproximation
             }
             // Coordinates are divided by the control size, so a click at 360,240 on the 720x480
             // canvas is stored as 0.5,0.5.
-            points.Add(new double[] { (double)x / Width, (double)y / Height, color }
+            points.Add(new double[] { (double)e.X / Width, (double)e.Y / Height, color }
            );
 
             //draw on my parent (FA_Control) coz we need to refresh then next coords
